@@ -26,5 +26,9 @@ namespace Valroto.Core
 
         /// <summary>Wether the current client has completed the bootstrap phase.</summary>
         public bool IsBootstrapCompleted() { return Module1.SessionIsReady(bss); }
+
+
+        /// <summary>Hands the key management service and the installation identifier to the bootstrap session.</summary>
+        public void ApplyKMSSettings(KmsWrapper kms, string installationID) { Module1.ApplyKmsSettings(bss, kms.kms, installationID); }
     }
 }

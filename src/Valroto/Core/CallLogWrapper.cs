@@ -19,14 +19,14 @@ namespace Valroto.Core
 
 
         /// <summary>Removes all call log entries.</summary>
-        public bool RemoveAllCalls() { return Module1.IsCallLogStoreEmpty(log); }
+        public bool RemoveAllCalls() { return Module1.RemoveAllCalls(log); }
 
 
         /// <summary>Marks all call log entries as checked.</summary>
-        public bool MarkAllCallsAsChecked() { return Module1.IsCallLogStoreLoaded(log); }
+        public bool MarkAllCallsAsChecked() { return Module1.MarkAllCallsAsChecked(log); }
 
 
         /// <summary>Number of pending unchecked missed call log entries.</summary>
-        public int GetMissedCallsCount() { return Module1.GetCallLogCount(log); }
+        public int GetMissedCallsCount() { return Module1.GetMissedCallsCount(log); }
     }
 }

@@ -66,7 +66,7 @@ namespace Valroto.Core
 
 		public unsafe int GetUnreadMessageCount()
 		{
-			int result = Module1.GetMessageStoreCount(this.msg);
+			int result = Module1.GetUnreadMessageCount(this.msg);
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -74,7 +74,7 @@ namespace Valroto.Core
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool RemoveAllMessages()
 		{
-			bool result = Module1.IsMessageStoreEmpty(this.msg);
+			bool result = Module1.RemoveAllMessages(this.msg);
 			GC.KeepAlive(this);
 			return result;
 		}
@@ -394,6 +394,39 @@ namespace Valroto.Core
 		}
 	}
 
+	public class KmsWrapper
+	{
+		internal unsafe KeyManagementService* kms;
+
+		public unsafe KmsWrapper(KeyManagementService* kms)
+		{
+			this.kms = null;
+			this.kms = kms;
+		}
+	}
+
+	public class ContactStoreWrapper
+	{
+		private unsafe ContactStore* cs;
+
+		public unsafe ContactStoreWrapper(ContactStore* cs)
+		{
+			this.cs = null;
+			this.cs = cs;
+		}
+	}
+
+	public class CmdWrapper
+	{
+		private unsafe valroto.Cmd* cmd;
+
+		public unsafe CmdWrapper(valroto.Cmd* cmd)
+		{
+			this.cmd = null;
+			this.cmd = cmd;
+		}
+	}
+
 	public class UsersHelperWrapper
 	{
 		private unsafe valroto.UsersHelper* helper;
@@ -604,14 +637,14 @@ namespace Valroto.Core
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool ResetKeyMaterial()
 		{
-			bool result = Module1.IsMediatorConnected(this.coreMediator);
+			bool result = Module1.ResetKeyMaterial(this.coreMediator);
 			GC.KeepAlive(this);
 			return result;
 		}
 
 		public unsafe void ResetExternalCommunities()
 		{
-			Module1.ShutdownMediator(this.coreMediator);
+			Module1.ResetExternalCommunities(this.coreMediator);
 			GC.KeepAlive(this);
 		}
 
@@ -651,7 +684,7 @@ namespace Valroto.Core
 					{
 						KmsWrapper result = new KmsWrapper(coreObj);
 						this.kms = result;
-						this.bss.ApplyKMSSettings(result, this.installationID);
+						this.BSS.ApplyKMSSettings(result, this.installationID);
 					}
 				}
 				GC.KeepAlive(this);

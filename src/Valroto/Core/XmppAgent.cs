@@ -79,11 +79,11 @@ namespace Valroto.Core
 
 
         /// <summary>Whether the host XMPP server supports federated file transfers.</summary>
-        public bool IsFederatedDownloadSupported() { return Module1.IsXmppReady(xmpp); }
+        public bool IsFederatedDownloadSupported() { return Module1.IsFederatedDownloadSupported(xmpp); }
 
 
         /// <summary>Requests the remote server XEP contact list.</summary>
-        public void RequestContactList() { Module1.ClearXmppQueue(xmpp); }
+        public void RequestContactList() { Module1.RequestContactList(xmpp); }
 
 
         /// <summary>Sets the XMPP session state (true = Available and false = Busy).</summary>
@@ -91,7 +91,7 @@ namespace Valroto.Core
 
 
         /// <summary>Requests the client and server time difference.</summary>
-        public bool RequestClientServerDrift() { return Module1.IsXmppConnected(xmpp); }
+        public bool RequestClientServerDrift() { return Module1.RequestClientServerDrift(xmpp); }
 
 
         /// <summary>Converts core message activity state to internal state (Core).</summary>
