@@ -529,6 +529,16 @@ namespace Valroto.Core
 
 		private GddWrapper gdd;
 
+		/// <summary>
+		/// Keeps the handler and creates the native mediator over its native handler, with the log
+		/// folder that Initialise creates.
+		/// </summary>
+		public unsafe CoreMediatorWrapper(CoreHandlerWrapper coreHandler, string logFolder)
+		{
+			this.coreHandler = coreHandler;
+			this.coreMediator = Module1.CreateMediator(coreHandler.GetWrappedPointer(), logFolder);
+		}
+
 		private void Release()
 		{
 			this.Destroy();
@@ -745,6 +755,25 @@ namespace Valroto.Core
                 return this.messageStore;
             }
         }
+
+		public unsafe XmppAgent Xmpp
+		{
+			get
+			{
+				bool flag = this.xmpp == null;
+				if (flag)
+				{
+					valroto.XmppAgent* coreObj = Module1.GetXmppAgent(this.coreMediator);
+					bool flag2 = coreObj != null;
+					if (flag2)
+					{
+						this.xmpp = new XmppAgent(coreObj);
+					}
+				}
+				GC.KeepAlive(this);
+				return this.xmpp;
+			}
+		}
 
 		public unsafe RoomStoreWrapper Rooms
 		{

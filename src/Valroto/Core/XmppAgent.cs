@@ -75,6 +75,7 @@ namespace Valroto.Core
         /// <summary>Sends a message notifications to a given recipient.</summary>
         public void SendMessageState(UserData user, MessageActivityState state)
         {
+            Module1.SendMessageState(xmpp, user.URI, MessageStateToCoreMessageState(state));
         }
 
 
