@@ -16,11 +16,17 @@ internal partial class Module1
 		}
 
 		/// <summary>
-		/// Replaces the string at *field with a null-terminated copy of value, freeing the earlier copy.
+		/// Replaces the string at *field with a null-terminated copy of value (null for null),
+		/// freeing the earlier copy.
 		/// </summary>
 		private static unsafe void KeepCopy(char** field, string value)
 		{
 			NativeMemory.Free(*field);
+			*field = null;
+			if (value == null)
+			{
+				return;
+			}
 			*field = (char*)NativeMemory.Alloc((nuint)value.Length + 1, sizeof(char));
 			value.AsSpan().CopyTo(new Span<char>(*field, value.Length));
 			(*field)[value.Length] = '\0';
