@@ -53,8 +53,9 @@ namespace Valroto.Core.Tests
         [Fact]
         public void EachStoreGetterReturnsOneCachedWrapper()
         {
-            object[] first = { mediator.BSS, mediator.KMS, mediator.Settings, mediator.CallLog, mediator.Messages, mediator.Rooms, mediator.Contacts, mediator.UsersHelper, mediator.Logging, mediator.Cmd, mediator.Gdd, mediator.Xmpp };
-            object[] second = { mediator.BSS, mediator.KMS, mediator.Settings, mediator.CallLog, mediator.Messages, mediator.Rooms, mediator.Contacts, mediator.UsersHelper, mediator.Logging, mediator.Cmd, mediator.Gdd, mediator.Xmpp };
+            object[] ReadGetters() => new object[] { mediator.BSS, mediator.KMS, mediator.Settings, mediator.CallLog, mediator.Messages, mediator.Rooms, mediator.Contacts, mediator.UsersHelper, mediator.Logging, mediator.Cmd, mediator.Gdd, mediator.Xmpp };
+            object[] first = ReadGetters();
+            object[] second = ReadGetters();
             for (int i = 0; i < first.Length; i++)
             {
                 Assert.NotNull(first[i]);
