@@ -60,7 +60,6 @@ namespace Valroto.Core
 
 		public unsafe MessageStoreWrapper(MessageStore* msg)
 		{
-			this.msg = null;
 			this.msg = msg;
 		}
 
@@ -163,38 +162,32 @@ namespace Valroto.Core
 			{
 			case valroto.Room.Status.Draft:
 			{
-				RoomStatus a = RoomStatus.Draft;
-				result = a;
+				result = RoomStatus.Draft;
 				break;
 			}
 			case valroto.Room.Status.Created:
 			{
-				RoomStatus a = RoomStatus.Created;
-				result = a;
+				result = RoomStatus.Created;
 				break;
 			}
 			case valroto.Room.Status.Left:
 			{
-				RoomStatus a = RoomStatus.Left;
-				result = a;
+				result = RoomStatus.Left;
 				break;
 			}
 			case valroto.Room.Status.Removed:
 			{
-				RoomStatus a = RoomStatus.Removed;
-				result = a;
+				result = RoomStatus.Removed;
 				break;
 			}
 			case valroto.Room.Status.Destroyed:
 			{
-				RoomStatus a = RoomStatus.Destroyed;
-				result = a;
+				result = RoomStatus.Destroyed;
 				break;
 			}
 			case valroto.Room.Status.Rejected:
 			{
-				RoomStatus a = RoomStatus.Rejected;
-				result = a;
+				result = RoomStatus.Rejected;
 				break;
 			}
 			default:
@@ -210,48 +203,41 @@ namespace Valroto.Core
 		/// </summary>
 		internal static valroto.Room.Status RoomStatusToCoreRoomStatus(RoomStatus status)
 		{
-			valroto.Room.Status status2 = valroto.Room.Status.Unknown;
 			valroto.Room.Status result;
 			switch (status)
 			{
 			case RoomStatus.Draft:
 			{
-				valroto.Room.Status status3 = valroto.Room.Status.Draft;
-				result = status3;
+				result = valroto.Room.Status.Draft;
 				break;
 			}
 			case RoomStatus.Created:
 			{
-				valroto.Room.Status status3 = valroto.Room.Status.Created;
-				result = status3;
+				result = valroto.Room.Status.Created;
 				break;
 			}
 			case RoomStatus.Left:
 			{
-				valroto.Room.Status status3 = valroto.Room.Status.Left;
-				result = status3;
+				result = valroto.Room.Status.Left;
 				break;
 			}
 			case RoomStatus.Removed:
 			{
-				valroto.Room.Status status3 = valroto.Room.Status.Removed;
-				result = status3;
+				result = valroto.Room.Status.Removed;
 				break;
 			}
 			case RoomStatus.Destroyed:
 			{
-				valroto.Room.Status status3 = valroto.Room.Status.Destroyed;
-				result = status3;
+				result = valroto.Room.Status.Destroyed;
 				break;
 			}
 			case RoomStatus.Rejected:
 			{
-				valroto.Room.Status status3 = valroto.Room.Status.Rejected;
-				result = status3;
+				result = valroto.Room.Status.Rejected;
 				break;
 			}
 			default:
-				result = status2;
+				result = valroto.Room.Status.Unknown;
 				break;
 			}
 			return result;
@@ -266,18 +252,15 @@ namespace Valroto.Core
 
 		public RoomMessage()
 		{
-			string s = string.Empty;
-			this.roomName = s;
-			string s2 = string.Empty;
-			this.body = s2;
+			this.roomName = string.Empty;
+			this.body = string.Empty;
 		}
 
 		public string RoomName
 		{
 			get
 			{
-				string result = this.roomName;
-				return result;
+				return this.roomName;
 			}
 			set
 			{
@@ -289,8 +272,7 @@ namespace Valroto.Core
 		{
 			get
 			{
-				string result = this.body;
-				return result;
+				return this.body;
 			}
 			set
 			{
@@ -315,8 +297,7 @@ namespace Valroto.Core
 		{
 			get
 			{
-				UserData result = this.receiver;
-				return result;
+				return this.receiver;
 			}
 			set
 			{
@@ -328,8 +309,7 @@ namespace Valroto.Core
 		{
 			get
 			{
-				long result = this.displayedUTC;
-				return result;
+				return this.displayedUTC;
 			}
 			set
 			{
@@ -341,8 +321,7 @@ namespace Valroto.Core
 		{
 			get
 			{
-				long result = this.receivedUTC;
-				return result;
+				return this.receivedUTC;
 			}
 			set
 			{
@@ -357,8 +336,7 @@ namespace Valroto.Core
 		{
 			get
 			{
-				long result = this.displayedUTC;
-				return result;
+				return this.displayedUTC;
 			}
 			set
 			{
@@ -373,8 +351,7 @@ namespace Valroto.Core
 		{
 			get
 			{
-				long result = this.receivedUTC;
-				return result;
+				return this.receivedUTC;
 			}
 			set
 			{
@@ -389,7 +366,6 @@ namespace Valroto.Core
 
 		public unsafe RoomStoreWrapper(RoomStore* rs)
 		{
-			this.rs = null;
 			this.rs = rs;
 		}
 	}
@@ -400,7 +376,6 @@ namespace Valroto.Core
 
 		public unsafe KmsWrapper(KeyManagementService* kms)
 		{
-			this.kms = null;
 			this.kms = kms;
 		}
 	}
@@ -411,7 +386,6 @@ namespace Valroto.Core
 
 		public unsafe ContactStoreWrapper(ContactStore* cs)
 		{
-			this.cs = null;
 			this.cs = cs;
 		}
 	}
@@ -422,7 +396,6 @@ namespace Valroto.Core
 
 		public unsafe CmdWrapper(valroto.Cmd* cmd)
 		{
-			this.cmd = null;
 			this.cmd = cmd;
 		}
 	}
@@ -433,7 +406,6 @@ namespace Valroto.Core
 
 		public unsafe UsersHelperWrapper(valroto.UsersHelper* helper)
 		{
-			this.helper = null;
 			this.helper = helper;
 		}
 	}
@@ -454,8 +426,6 @@ namespace Valroto.Core
 		/// </summary>
 		public unsafe LogWrapper(CoreMediator* mediator, LogStore* logStore)
 		{
-			this.mediator = null;
-			this.logStore = null;
 			this.logger = null;
 			this.isAttached = false;
 			this.mediator = mediator;
@@ -464,8 +434,7 @@ namespace Valroto.Core
 
 		public unsafe void Stop()
 		{
-			bool isAttached = this.isAttached;
-			if (isAttached)
+			if (this.isAttached)
 			{
 				Module1.ResetMediatorLogger(this.mediator);
 			}
@@ -478,8 +447,7 @@ namespace Valroto.Core
 			get
 			{
 				// Valid only when both the mediator and the log store handles are non-null.
-				bool result = this.mediator != null && this.logStore != null;
-				return result;
+				return this.mediator != null && this.logStore != null;
 			}
 		}
 	}
@@ -490,7 +458,6 @@ namespace Valroto.Core
 
 		public unsafe GddWrapper(GddStore* gdd)
 		{
-			this.gdd = null;
 			this.gdd = gdd;
 		}
 	}
@@ -550,33 +517,25 @@ namespace Valroto.Core
 			// Only four native codes are translated. Any other native result leaves the
 			// GenericFailure set above.
 			InitResult initResult = Module1.InitializeMediator(this.coreMediator, sslThreadInitialiser);
-			bool flag = initResult == InitResult.Success;
-			bool flag2 = flag;
-			if (flag2)
+			if (initResult == InitResult.Success)
 			{
 				result = InitialisationResult.Success;
 			}
 			else
 			{
-				bool flag3 = initResult == InitResult.LogFolderCreationError;
-				bool flag4 = flag3;
-				if (flag4)
+				if (initResult == InitResult.LogFolderCreationError)
 				{
 					result = InitialisationResult.LogFolderCreationError;
 				}
 				else
 				{
-					bool flag5 = initResult == InitResult.LogFileCreationError;
-					bool flag6 = flag5;
-					if (flag6)
+					if (initResult == InitResult.LogFileCreationError)
 					{
 						result = InitialisationResult.LogFileCreationError;
 					}
 					else
 					{
-						bool flag7 = initResult == InitResult.LogFileWriteError;
-						bool flag8 = flag7;
-						if (flag8)
+						if (initResult == InitResult.LogFileWriteError)
 						{
 							result = InitialisationResult.LogFileWriteError;
 						}
@@ -592,33 +551,25 @@ namespace Valroto.Core
 			InitialisationResult result = InitialisationResult.GenericFailure;
 			// This overload always passes true for the SSL thread initialiser flag.
 			InitResult initResult = Module1.InitializeMediator(this.coreMediator, true);
-			bool flag = initResult == InitResult.Success;
-			bool flag2 = flag;
-			if (flag2)
+			if (initResult == InitResult.Success)
 			{
 				result = InitialisationResult.Success;
 			}
 			else
 			{
-				bool flag3 = initResult == InitResult.LogFolderCreationError;
-				bool flag4 = flag3;
-				if (flag4)
+				if (initResult == InitResult.LogFolderCreationError)
 				{
 					result = InitialisationResult.LogFolderCreationError;
 				}
 				else
 				{
-					bool flag5 = initResult == InitResult.LogFileCreationError;
-					bool flag6 = flag5;
-					if (flag6)
+					if (initResult == InitResult.LogFileCreationError)
 					{
 						result = InitialisationResult.LogFileCreationError;
 					}
 					else
 					{
-						bool flag7 = initResult == InitResult.LogFileWriteError;
-						bool flag8 = flag7;
-						if (flag8)
+						if (initResult == InitResult.LogFileWriteError)
 						{
 							result = InitialisationResult.LogFileWriteError;
 						}
@@ -632,8 +583,7 @@ namespace Valroto.Core
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool ReInitialiseMikeySakkeStack()
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -667,12 +617,10 @@ namespace Valroto.Core
 		{
             get
             {
-                bool flag = this.bss == null;
-                if (flag)
+                if (this.bss == null)
                 {
                     BootstrapSession* coreObj = Module1.GetBootstrapSession(coreMediator);
-                    bool flag2 = coreObj != null;
-                    if (flag2)
+                    if (coreObj != null)
                     {
                         this.bss = new BssWrapper(coreObj);
                     }
@@ -685,12 +633,10 @@ namespace Valroto.Core
 		{
 			get
 			{
-				bool flag = this.kms == null;
-				if (flag)
+				if (this.kms == null)
 				{
 					KeyManagementService* coreObj = Module1.GetKeyManagementService(this.coreMediator);
-					bool flag2 = coreObj != null;
-					if (flag2)
+					if (coreObj != null)
 					{
 						KmsWrapper result = new KmsWrapper(coreObj);
 						this.kms = result;
@@ -706,12 +652,10 @@ namespace Valroto.Core
 		{
             get
             {
-                bool flag = this.settings == null;
-                if (flag)
+                if (this.settings == null)
                 {
                     SettingsStore* coreObj = Module1.GetSettingsStore(coreMediator);
-                    bool flag2 = coreObj != null;
-                    if (flag2)
+                    if (coreObj != null)
                     {
                         this.settings = new CoreSettings(coreObj);
                     }
@@ -724,12 +668,10 @@ namespace Valroto.Core
 		{
             get
             {
-                bool flag = this.callLog == null;
-                if (flag)
+                if (this.callLog == null)
                 {
                     CallLogStore* callLogStore = Module1.GetCallLogStore(coreMediator);
-                    bool flag2 = callLogStore != null;
-                    if (flag2)
+                    if (callLogStore != null)
                     {
                         this.callLog = new CallLogWrapper(callLogStore);
                     }
@@ -742,12 +684,10 @@ namespace Valroto.Core
 		{
             get
             {
-                bool flag = this.messageStore == null;
-                if (flag)
+                if (this.messageStore == null)
                 {
                     MessageStore* msgRetromsg = Module1.GetMessageStore(coreMediator);
-                    bool flag2 = msgRetromsg != null;
-                    if (flag2)
+                    if (msgRetromsg != null)
                     {
                         this.messageStore = new MessageStoreWrapper(msgRetromsg);
                     }
@@ -760,12 +700,10 @@ namespace Valroto.Core
 		{
 			get
 			{
-				bool flag = this.xmpp == null;
-				if (flag)
+				if (this.xmpp == null)
 				{
 					valroto.XmppAgent* coreObj = Module1.GetXmppAgent(this.coreMediator);
-					bool flag2 = coreObj != null;
-					if (flag2)
+					if (coreObj != null)
 					{
 						this.xmpp = new XmppAgent(coreObj);
 					}
@@ -779,12 +717,10 @@ namespace Valroto.Core
 		{
             get
             {
-                bool flag = this.roomStore == null;
-                if (flag)
+                if (this.roomStore == null)
                 {
                     RoomStore* coreObj = Module1.GetRoomStore(coreMediator);
-                    bool flag2 = coreObj != null;
-                    if (flag2)
+                    if (coreObj != null)
                     {
                         this.roomStore = new RoomStoreWrapper(coreObj);
                     }
@@ -797,12 +733,10 @@ namespace Valroto.Core
 		{
             get
             {
-                bool flag = this.contactStore == null;
-                if (flag)
+                if (this.contactStore == null)
                 {
                     ContactStore* coreObj = Module1.GetContactStore(coreMediator);
-                    bool flag2 = coreObj != null;
-                    if (flag2)
+                    if (coreObj != null)
                     {
                         this.contactStore = new ContactStoreWrapper(coreObj);
                     }
@@ -815,12 +749,10 @@ namespace Valroto.Core
 		{
             get
             {
-                bool flag = this.usersHelper == null;
-                if (flag)
+                if (this.usersHelper == null)
                 {
                     valroto.UsersHelper* coreObj = Module1.GetUsersHelper(coreMediator);
-                    bool flag2 = coreObj != null;
-                    if (flag2)
+                    if (coreObj != null)
                     {
                         this.usersHelper = new UsersHelperWrapper(coreObj);
                     }
@@ -833,8 +765,7 @@ namespace Valroto.Core
 		{
             get
             {
-                bool flag = this.logging == null;
-                if (flag)
+                if (this.logging == null)
                 {
                     // The wrapper is built even when the log store handle is null. Check IsValid
                     // before using it.
@@ -849,8 +780,7 @@ namespace Valroto.Core
 		{
 			get
 			{
-				bool flag = this.cmd == null;
-				if (flag)
+				if (this.cmd == null)
 				{
 					valroto.Cmd* coreObj = Module1.GetCommandHandle(this.coreMediator);
 					this.cmd = new CmdWrapper(coreObj);
@@ -864,8 +794,7 @@ namespace Valroto.Core
 		{
 			get
 			{
-				bool flag = this.gdd == null;
-				if (flag)
+				if (this.gdd == null)
 				{
 					GddStore* coreObj = Module1.GetGddStore(this.coreMediator);
 					this.gdd = new GddWrapper(coreObj);
@@ -879,8 +808,7 @@ namespace Valroto.Core
 		{
 			get
 			{
-				string result = this.installationID;
-				return result;
+				return this.installationID;
 			}
 			set
 			{
@@ -896,80 +824,67 @@ namespace Valroto.Core
 		private unsafe void Destroy()
 		{
 			IDisposable tmpIDisposable = this.bss as IDisposable;
-			bool flag = tmpIDisposable != null;
-			if (flag)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.kms as IDisposable);
-			bool flag2 = tmpIDisposable != null;
-			if (flag2)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.settings as IDisposable);
-			bool flag3 = tmpIDisposable != null;
-			if (flag3)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.sip as IDisposable);
-			bool flag4 = tmpIDisposable != null;
-			if (flag4)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.xmpp as IDisposable);
-			bool flag5 = tmpIDisposable != null;
-			if (flag5)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.callLog as IDisposable);
-			bool flag6 = tmpIDisposable != null;
-			if (flag6)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.messageStore as IDisposable);
-			bool flag7 = tmpIDisposable != null;
-			if (flag7)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.roomStore as IDisposable);
-			bool flag8 = tmpIDisposable != null;
-			if (flag8)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.contactStore as IDisposable);
-			bool flag9 = tmpIDisposable != null;
-			if (flag9)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.usersHelper as IDisposable);
-			bool flag10 = tmpIDisposable != null;
-			if (flag10)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.logging as IDisposable);
-			bool flag11 = tmpIDisposable != null;
-			if (flag11)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.cmd as IDisposable);
-			bool flag12 = tmpIDisposable != null;
-			if (flag12)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
 			tmpIDisposable = (this.gdd as IDisposable);
-			bool flag13 = tmpIDisposable != null;
-			if (flag13)
+			if (tmpIDisposable != null)
 			{
 				tmpIDisposable.Dispose();
 			}
@@ -984,41 +899,31 @@ namespace Valroto.Core
 		internal static StorageInitialisationResult CoreStorageInitResultToStorageInitialisationResult(StorageInitResult coreResult)
 		{
 			StorageInitialisationResult result = StorageInitialisationResult.Undefined;
-			bool flag = coreResult == StorageInitResult.Success;
-			bool flag2 = flag;
-			if (flag2)
+			if (coreResult == StorageInitResult.Success)
 			{
 				result = StorageInitialisationResult.Success;
 			}
 			else
 			{
-				bool flag3 = coreResult == StorageInitResult.Rooted;
-				bool flag4 = flag3;
-				if (flag4)
+				if (coreResult == StorageInitResult.Rooted)
 				{
 					result = StorageInitialisationResult.Rooted;
 				}
 				else
 				{
-					bool flag5 = coreResult == StorageInitResult.MSStackFailed;
-					bool flag6 = flag5;
-					if (flag6)
+					if (coreResult == StorageInitResult.MSStackFailed)
 					{
 						result = StorageInitialisationResult.MSStackFailed;
 					}
 					else
 					{
-						bool flag7 = coreResult == StorageInitResult.FIPSFailed;
-						bool flag8 = flag7;
-						if (flag8)
+						if (coreResult == StorageInitResult.FIPSFailed)
 						{
 							result = StorageInitialisationResult.FIPSFailed;
 						}
 						else
 						{
-							bool flag9 = coreResult == StorageInitResult.DatabaseFailed;
-							bool flag10 = flag9;
-							if (flag10)
+							if (coreResult == StorageInitResult.DatabaseFailed)
 							{
 								result = StorageInitialisationResult.DatabaseFailed;
 							}
@@ -1036,41 +941,31 @@ namespace Valroto.Core
 		internal static StorageInitResult StorageInitialisationResultToCoreStorageInitResult(StorageInitialisationResult appResult)
 		{
 			StorageInitResult result = StorageInitResult.Undefined;
-			bool flag = appResult == StorageInitialisationResult.Success;
-			bool flag2 = flag;
-			if (flag2)
+			if (appResult == StorageInitialisationResult.Success)
 			{
 				result = StorageInitResult.Success;
 			}
 			else
 			{
-				bool flag3 = appResult == StorageInitialisationResult.Rooted;
-				bool flag4 = flag3;
-				if (flag4)
+				if (appResult == StorageInitialisationResult.Rooted)
 				{
 					result = StorageInitResult.Rooted;
 				}
 				else
 				{
-					bool flag5 = appResult == StorageInitialisationResult.MSStackFailed;
-					bool flag6 = flag5;
-					if (flag6)
+					if (appResult == StorageInitialisationResult.MSStackFailed)
 					{
 						result = StorageInitResult.MSStackFailed;
 					}
 					else
 					{
-						bool flag7 = appResult == StorageInitialisationResult.FIPSFailed;
-						bool flag8 = flag7;
-						if (flag8)
+						if (appResult == StorageInitialisationResult.FIPSFailed)
 						{
 							result = StorageInitResult.FIPSFailed;
 						}
 						else
 						{
-							bool flag9 = appResult == StorageInitialisationResult.DatabaseFailed;
-							bool flag10 = flag9;
-							if (flag10)
+							if (appResult == StorageInitialisationResult.DatabaseFailed)
 							{
 								result = StorageInitResult.DatabaseFailed;
 							}

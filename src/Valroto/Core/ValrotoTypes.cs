@@ -16,20 +16,16 @@ namespace Valroto.Core
         /// </summary>
         public LibraryDetails()
         {
-            string s = string.Empty;
-            this.name = s;
-            string s2 = string.Empty;
-            this.version = s2;
-            string s3 = string.Empty;
-            this.extra = s3;
+            this.name = string.Empty;
+            this.version = string.Empty;
+            this.extra = string.Empty;
         }
 
         public string Name
         {
             get
             {
-                string result = this.name;
-                return result;
+                return this.name;
             }
             set
             {
@@ -41,8 +37,7 @@ namespace Valroto.Core
         {
             get
             {
-                string result = this.version;
-                return result;
+                return this.version;
             }
             set
             {
@@ -54,8 +49,7 @@ namespace Valroto.Core
         {
             get
             {
-                string result = this.extra;
-                return result;
+                return this.extra;
             }
             set
             {
@@ -65,12 +59,9 @@ namespace Valroto.Core
 
         public override string ToString()
         {
-            string name = this.name;
-            string version = this.version;
-            string extra = this.extra;
             // Parts are joined by single spaces. Name "a", version "1.0" and empty extra give "a
             // 1.0 " with a trailing space.
-            string desc = string.Format("{0} {1} {2}", name, version, extra);
+            string desc = string.Format("{0} {1} {2}", this.name, this.version, this.extra);
             GC.KeepAlive(this);
             return desc;
         }
@@ -92,20 +83,16 @@ namespace Valroto.Core
         /// </summary>
         public ValrotoCoreLibDetails()
         {
-            List<LibraryDetails> ld = new List<LibraryDetails>();
-            this.thirdParty = ld;
-            LibraryDetails l = new LibraryDetails();
-            this.core = l;
-            bool flag = false;
-            this.isValid = flag;
+            this.thirdParty = new List<LibraryDetails>();
+            this.core = new LibraryDetails();
+            this.isValid = false;
         }
 
         public List<LibraryDetails> ThirdParty
         {
             get
             {
-                List<LibraryDetails> result = this.thirdParty;
-                return result;
+                return this.thirdParty;
             }
             set
             {
@@ -117,8 +104,7 @@ namespace Valroto.Core
         {
             get
             {
-                LibraryDetails result = this.core;
-                return result;
+                return this.core;
             }
             set
             {
@@ -132,8 +118,7 @@ namespace Valroto.Core
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = this.isValid;
-                return result;
+                return this.isValid;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
@@ -153,7 +138,6 @@ namespace Valroto.Core
 
         public unsafe CoreSettings(valroto.SettingsStore* stg)
         {
-            this.store = null;
             this.store = stg;
         }
 
@@ -163,8 +147,7 @@ namespace Valroto.Core
             // The caller's offset is shifted by 10000 before it reaches the native store, so an
             // offset of 5 is sent as setting id 10005. Callers pass the offset relative to that
             // base, not the native id.
-            int offsetInt = settingOffset + 10000;
-            bool result = Module1.SetSettingBool(this.store, offsetInt, newValue);
+            bool result = Module1.SetSettingBool(this.store, settingOffset + 10000, newValue);
             // Keeps this wrapper reachable until the native call that reads its store pointer has
             // returned.
             GC.KeepAlive(this);
@@ -176,8 +159,7 @@ namespace Valroto.Core
         {
             // Same 10000 shift as SetBoolean, so both setters address the same id range. An offset
             // of 12 is sent as 10012.
-            int offsetInt = settingOffset + 10000;
-            bool result = Module1.SetSettingInt(this.store, offsetInt, newValue);
+            bool result = Module1.SetSettingInt(this.store, settingOffset + 10000, newValue);
             GC.KeepAlive(this);
             return result;
         }
