@@ -686,10 +686,10 @@ namespace Valroto.Core
             {
                 if (this.messageStore == null)
                 {
-                    MessageStore* msgRetromsg = Module1.GetMessageStore(coreMediator);
-                    if (msgRetromsg != null)
+                    MessageStore* coreObj = Module1.GetMessageStore(coreMediator);
+                    if (coreObj != null)
                     {
-                        this.messageStore = new MessageStoreWrapper(msgRetromsg);
+                        this.messageStore = new MessageStoreWrapper(coreObj);
                     }
                 }
                 return this.messageStore;
