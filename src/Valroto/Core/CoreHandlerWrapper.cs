@@ -51,7 +51,7 @@ namespace Valroto.Core
 		/// RaiseOnRegistrationState.
 		/// </summary>
 		[SpecialName]
-		protected void raise_OnRegistrationState(int value0, [MarshalAs(UnmanagedType.U1)] System.Boolean value1, ValrotoServerFeatures value2)
+		protected void raise_OnRegistrationState(int reason, [MarshalAs(UnmanagedType.U1)] System.Boolean unregistering, ValrotoServerFeatures serverFeatures)
 		{
 			// The field is copied to a local before the null check. A concurrent remove can set
 			// the field to null between the check and the call, but the local keeps the chain that
@@ -60,7 +60,7 @@ namespace Valroto.Core
 			if (handler != null) {
 				// Handlers run synchronously on the raising thread, in subscription order. An
 				// exception thrown by one handler skips the rest and propagates to the raiser.
-				handler(value0, value1, value2);
+				handler(reason, unregistering, serverFeatures);
 			}
 		}
 
@@ -84,11 +84,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnCallTerminated(int value0, int value1, System.String value2)
+		protected void raise_OnCallTerminated(int reason, int callId, System.String reasonText)
 		{
 			OnCallTerminatedDelegate handler = m_OnCallTerminated;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(reason, callId, reasonText);
 			}
 		}
 
@@ -110,11 +110,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnCallRinging(int value0)
+		protected void raise_OnCallRinging(int id)
 		{
 			OnCallWithIDDelegate handler = m_OnCallRinging;
 			if (handler != null) {
-				handler(value0);
+				handler(id);
 			}
 		}
 
@@ -136,11 +136,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnCallAccepted(int value0)
+		protected void raise_OnCallAccepted(int id)
 		{
 			OnCallWithIDDelegate handler = m_OnCallAccepted;
 			if (handler != null) {
-				handler(value0);
+				handler(id);
 			}
 		}
 
@@ -165,11 +165,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnCallIncoming(UserData value0, int value1, [MarshalAs(UnmanagedType.U1)] System.Boolean value2)
+		protected void raise_OnCallIncoming(UserData caller, int callId, [MarshalAs(UnmanagedType.U1)] System.Boolean hasVideo)
 		{
 			OnCallIncomingDelegate handler = m_OnCallIncoming;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(caller, callId, hasVideo);
 			}
 		}
 
@@ -220,11 +220,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnHold(int value0, [MarshalAs(UnmanagedType.U1)] System.Boolean value1)
+		protected void raise_OnHold(int callId, [MarshalAs(UnmanagedType.U1)] System.Boolean remote)
 		{
 			OnHoldDelegate handler = m_OnHold;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(callId, remote);
 			}
 		}
 
@@ -246,11 +246,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnCallActive(int value0, [MarshalAs(UnmanagedType.U1)] System.Boolean value1, [MarshalAs(UnmanagedType.U1)] System.Boolean value2, VideoRotationAngle value3, DeviceCameraType value4)
+		protected void raise_OnCallActive(int callId, [MarshalAs(UnmanagedType.U1)] System.Boolean hasLocalVideo, [MarshalAs(UnmanagedType.U1)] System.Boolean hasRemoteVideo, VideoRotationAngle rotation, DeviceCameraType cameraType)
 		{
 			OnActiveDelegate handler = m_OnCallActive;
 			if (handler != null) {
-				handler(value0, value1, value2, value3, value4);
+				handler(callId, hasLocalVideo, hasRemoteVideo, rotation, cameraType);
 			}
 		}
 
@@ -272,11 +272,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRemoteVideoReceived(int value0, int value1, int value2)
+		protected void raise_OnRemoteVideoReceived(int callId, int width, int height)
 		{
 			OnRemoteVideoReceivedDelegate handler = m_OnRemoteVideoReceived;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(callId, width, height);
 			}
 		}
 
@@ -298,11 +298,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRotationReceived(int value0, VideoRotationAngle value1, DeviceCameraType value2)
+		protected void raise_OnRotationReceived(int callId, VideoRotationAngle rotation, DeviceCameraType cameraType)
 		{
 			OnRotationReceivedDelegate handler = m_OnRotationReceived;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(callId, rotation, cameraType);
 			}
 		}
 
@@ -324,11 +324,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFrameGrabberStarted(int value0)
+		protected void raise_OnFrameGrabberStarted(int callId)
 		{
 			OnCallWithIDDelegate handler = m_OnFrameGrabberStarted;
 			if (handler != null) {
-				handler(value0);
+				handler(callId);
 			}
 		}
 
@@ -350,11 +350,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFrameGrabberStopped(int value0)
+		protected void raise_OnFrameGrabberStopped(int callId)
 		{
 			OnCallWithIDDelegate handler = m_OnFrameGrabberStopped;
 			if (handler != null) {
-				handler(value0);
+				handler(callId);
 			}
 		}
 
@@ -402,11 +402,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnConnectionStatus(XmppConnectionStatus value0)
+		protected void raise_OnConnectionStatus(XmppConnectionStatus connectionStatus)
 		{
 			OnConnectionStatusDelegate handler = m_OnConnectionStatus;
 			if (handler != null) {
-				handler(value0);
+				handler(connectionStatus);
 			}
 		}
 
@@ -457,11 +457,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnIncomingMessage(System.String value0, MessageIn value1)
+		protected void raise_OnIncomingMessage(System.String id, MessageIn message)
 		{
 			OnIncomingMessageDelegate handler = m_OnIncomingMessage;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(id, message);
 			}
 		}
 
@@ -483,11 +483,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnIncomingFile(System.String value0, FileReadyMessageIn value1)
+		protected void raise_OnIncomingFile(System.String id, FileReadyMessageIn message)
 		{
 			OnIncomingFileDelegate handler = m_OnIncomingFile;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(id, message);
 			}
 		}
 
@@ -509,11 +509,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFileDownloadReady(FileReadyDetails value0)
+		protected void raise_OnFileDownloadReady(FileReadyDetails details)
 		{
 			OnFileDownloadReadyDelegate handler = m_OnFileDownloadReady;
 			if (handler != null) {
-				handler(value0);
+				handler(details);
 			}
 		}
 
@@ -535,11 +535,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFileDownloadRequest(DownloadRequestResult value0)
+		protected void raise_OnFileDownloadRequest(DownloadRequestResult result)
 		{
 			OnFileDownloadRequestDelegate handler = m_OnFileDownloadRequest;
 			if (handler != null) {
-				handler(value0);
+				handler(result);
 			}
 		}
 
@@ -561,11 +561,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnMessageReceived(System.String value0, UserData value1, MessageStatus value2)
+		protected void raise_OnMessageReceived(System.String id, UserData recipient, MessageStatus messageStatus)
 		{
 			OnMessageReceivedDelegate handler = m_OnMessageReceived;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(id, recipient, messageStatus);
 			}
 		}
 
@@ -587,11 +587,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnMessageError(System.String value0, [MarshalAs(UnmanagedType.U1)] System.Boolean value1)
+		protected void raise_OnMessageError(System.String id, [MarshalAs(UnmanagedType.U1)] System.Boolean recoverable)
 		{
 			OnMessageErrorDelegate handler = m_OnMessageError;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(id, recoverable);
 			}
 		}
 
@@ -613,11 +613,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFileUploadError(System.String value0, FileTransferError value1, System.String value2)
+		protected void raise_OnFileUploadError(System.String id, FileTransferError error, System.String errorStr)
 		{
 			OnFileUploadErrorDelegate handler = m_OnFileUploadError;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(id, error, errorStr);
 			}
 		}
 
@@ -639,11 +639,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFileUploadEncrypted(System.String value0, System.String value1, System.String value2, CryptoData value3)
+		protected void raise_OnFileUploadEncrypted(System.String id, System.String encryptedFilename, System.String getUri, CryptoData cryptoDetails)
 		{
 			OnFileUploadEncryptedDelegate handler = m_OnFileUploadEncrypted;
 			if (handler != null) {
-				handler(value0, value1, value2, value3);
+				handler(id, encryptedFilename, getUri, cryptoDetails);
 			}
 		}
 
@@ -665,11 +665,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFileUploadProgress(System.String value0, int value1, int value2)
+		protected void raise_OnFileUploadProgress(System.String id, int uploaded, int total)
 		{
 			OnFileOperationProgressDelegate handler = m_OnFileUploadProgress;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(id, uploaded, total);
 			}
 		}
 
@@ -691,11 +691,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFileUploadFinished(System.String value0, [MarshalAs(UnmanagedType.U1)] System.Boolean value1, System.String value2, System.String value3, System.String value4)
+		protected void raise_OnFileUploadFinished(System.String id, [MarshalAs(UnmanagedType.U1)] System.Boolean success, System.String getUri, System.String outputFileName, System.String mimeType)
 		{
 			OnFileUploadFinishedDelegate handler = m_OnFileUploadFinished;
 			if (handler != null) {
-				handler(value0, value1, value2, value3, value4);
+				handler(id, success, getUri, outputFileName, mimeType);
 			}
 		}
 
@@ -717,11 +717,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFileDownloadProgress(System.String value0, int value1, int value2)
+		protected void raise_OnFileDownloadProgress(System.String id, int downloaded, int total)
 		{
 			OnFileOperationProgressDelegate handler = m_OnFileDownloadProgress;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(id, downloaded, total);
 			}
 		}
 
@@ -743,11 +743,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnFileDownloadFinished(System.String value0, [MarshalAs(UnmanagedType.U1)] System.Boolean value1)
+		protected void raise_OnFileDownloadFinished(System.String id, [MarshalAs(UnmanagedType.U1)] System.Boolean success)
 		{
 			OnFileDownloadFinishedDelegate handler = m_OnFileDownloadFinished;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(id, success);
 			}
 		}
 
@@ -769,11 +769,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnMessageState(UserData value0, MessageActivityState value1, System.String value2)
+		protected void raise_OnMessageState(UserData recipient, MessageActivityState state, System.String timestamp)
 		{
 			OnMessageStateDelegate handler = m_OnMessageState;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(recipient, state, timestamp);
 			}
 		}
 
@@ -796,11 +796,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnMessageStateEx(UserData value0, System.String value1, MessageStateEx value2, System.String value3)
+		protected void raise_OnMessageStateEx(UserData user, System.String messageUid, MessageStateEx state, System.String delayedTimestamp)
 		{
 			OnMessageStateExDelegate handler = m_OnMessageStateEx;
 			if (handler != null) {
-				handler(value0, value1, value2, value3);
+				handler(user, messageUid, state, delayedTimestamp);
 			}
 		}
 
@@ -822,11 +822,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnMissedCall(UserData value0, System.String value1, System.String value2)
+		protected void raise_OnMissedCall(UserData user, System.String callID, System.String delayedTimestamp)
 		{
 			OnMissedCallDelegate handler = m_OnMissedCall;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(user, callID, delayedTimestamp);
 			}
 		}
 
@@ -848,11 +848,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomError(System.String value0, RoomError value1)
+		protected void raise_OnRoomError(System.String roomName, RoomError error)
 		{
 			OnRoomErrorDelegate handler = m_OnRoomError;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(roomName, error);
 			}
 		}
 
@@ -874,11 +874,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomComposingState(System.String value0, UserData value1, MessageActivityState value2)
+		protected void raise_OnRoomComposingState(System.String roomName, UserData user, MessageActivityState state)
 		{
 			OnRoomComposingStateDelegate handler = m_OnRoomComposingState;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(roomName, user, state);
 			}
 		}
 
@@ -900,11 +900,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomCreated(System.String value0)
+		protected void raise_OnRoomCreated(System.String roomName)
 		{
 			OnRoomCreatedDelegate handler = m_OnRoomCreated;
 			if (handler != null) {
-				handler(value0);
+				handler(roomName);
 			}
 		}
 
@@ -926,11 +926,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomJoined(System.String value0, UserData value1, System.String value2)
+		protected void raise_OnRoomJoined(System.String roomName, UserData invitee, System.String timestamp)
 		{
 			OnRoomMembershipDelegate handler = m_OnRoomJoined;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(roomName, invitee, timestamp);
 			}
 		}
 
@@ -952,11 +952,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomLeft(System.String value0, UserData value1, System.String value2)
+		protected void raise_OnRoomLeft(System.String roomName, UserData participant, System.String timestamp)
 		{
 			OnRoomMembershipDelegate handler = m_OnRoomLeft;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(roomName, participant, timestamp);
 			}
 		}
 
@@ -978,11 +978,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomInvited(System.String value0, UserData value1, System.String value2)
+		protected void raise_OnRoomInvited(System.String roomName, UserData invitor, System.String timestamp)
 		{
 			OnRoomMembershipDelegate handler = m_OnRoomInvited;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(roomName, invitor, timestamp);
 			}
 		}
 
@@ -1004,11 +1004,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomInviteDeclined(System.String value0, UserData value1, System.String value2)
+		protected void raise_OnRoomInviteDeclined(System.String roomName, UserData invitee, System.String timestamp)
 		{
 			OnRoomMembershipDelegate handler = m_OnRoomInviteDeclined;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(roomName, invitee, timestamp);
 			}
 		}
 
@@ -1033,11 +1033,11 @@ namespace Valroto.Core
 		/// Snapshot semantics as elsewhere. The list reference passed in is shared by all handlers.
 		/// </summary>
 		[SpecialName]
-		protected void raise_OnRoomParticipants(System.String value0, System.Collections.Generic.List<RoomParticipant> value1)
+		protected void raise_OnRoomParticipants(System.String roomName, System.Collections.Generic.List<RoomParticipant> users)
 		{
 			OnRoomParticipantsDelegate handler = m_OnRoomParticipants;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(roomName, users);
 			}
 		}
 
@@ -1059,11 +1059,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomMessageReceived(RoomMessageIn value0)
+		protected void raise_OnRoomMessageReceived(RoomMessageIn message)
 		{
 			OnRoomMessageReceivedDelegate handler = m_OnRoomMessageReceived;
 			if (handler != null) {
-				handler(value0);
+				handler(message);
 			}
 		}
 
@@ -1085,11 +1085,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomIncomingFile(RoomFileReadyMessageIn value0)
+		protected void raise_OnRoomIncomingFile(RoomFileReadyMessageIn message)
 		{
 			OnRoomIncomingFileDelegate handler = m_OnRoomIncomingFile;
 			if (handler != null) {
-				handler(value0);
+				handler(message);
 			}
 		}
 
@@ -1111,11 +1111,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomFileSent(System.String value0, System.String value1)
+		protected void raise_OnRoomFileSent(System.String roomName, System.String msgUid)
 		{
 			OnRoomFileSentDelegate handler = m_OnRoomFileSent;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(roomName, msgUid);
 			}
 		}
 
@@ -1137,11 +1137,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomMessageState(UserData value0, System.String value1, RoomMessageState value2, System.String value3)
+		protected void raise_OnRoomMessageState(UserData user, System.String messageUid, RoomMessageState state, System.String delayedTimestamp)
 		{
 			OnRoomMessageStateDelegate handler = m_OnRoomMessageState;
 			if (handler != null) {
-				handler(value0, value1, value2, value3);
+				handler(user, messageUid, state, delayedTimestamp);
 			}
 		}
 
@@ -1163,11 +1163,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomSubjectChanged(System.String value0, System.String value1, System.String value2)
+		protected void raise_OnRoomSubjectChanged(System.String roomName, System.String subject, System.String timestamp)
 		{
 			OnRoomSubjectChangedDelegate handler = m_OnRoomSubjectChanged;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(roomName, subject, timestamp);
 			}
 		}
 
@@ -1189,11 +1189,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomBanned(System.String value0, UserData value1, System.String value2)
+		protected void raise_OnRoomBanned(System.String roomName, UserData user, System.String timestamp)
 		{
 			OnRoomMembershipDelegate handler = m_OnRoomBanned;
 			if (handler != null) {
-				handler(value0, value1, value2);
+				handler(roomName, user, timestamp);
 			}
 		}
 
@@ -1215,11 +1215,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomDestroyed(System.String value0, System.String value1)
+		protected void raise_OnRoomDestroyed(System.String roomName, System.String timestamp)
 		{
 			OnRoomDestroyedDelegate handler = m_OnRoomDestroyed;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(roomName, timestamp);
 			}
 		}
 
@@ -1241,11 +1241,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnUpdateRoomOwners(System.String value0, System.Collections.Generic.List<System.String> value1)
+		protected void raise_OnUpdateRoomOwners(System.String roomName, System.Collections.Generic.List<System.String> users)
 		{
 			OnUpdateRoomOwnersDelegate handler = m_OnUpdateRoomOwners;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(roomName, users);
 			}
 		}
 
@@ -1267,11 +1267,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomOwnershipGranted(System.String value0, UserData value1, UserData value2, System.String value3)
+		protected void raise_OnRoomOwnershipGranted(System.String roomName, UserData grantor, UserData grantee, System.String timestamp)
 		{
 			OnRoomOwnershipGrantedDelegate handler = m_OnRoomOwnershipGranted;
 			if (handler != null) {
-				handler(value0, value1, value2, value3);
+				handler(roomName, grantor, grantee, timestamp);
 			}
 		}
 
@@ -1293,11 +1293,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomOwnershipRevoked(System.String value0, UserData value1, UserData value2, System.String value3)
+		protected void raise_OnRoomOwnershipRevoked(System.String roomName, UserData grantor, UserData grantee, System.String timestamp)
 		{
 			OnRoomOwnershipRevokedDelegate handler = m_OnRoomOwnershipRevoked;
 			if (handler != null) {
-				handler(value0, value1, value2, value3);
+				handler(roomName, grantor, grantee, timestamp);
 			}
 		}
 
@@ -1319,11 +1319,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnRoomParticipantRemoved(System.String value0, UserData value1)
+		protected void raise_OnRoomParticipantRemoved(System.String roomName, UserData user)
 		{
 			OnRoomParticipantRemovedDelegate handler = m_OnRoomParticipantRemoved;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(roomName, user);
 			}
 		}
 
@@ -1345,11 +1345,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnContactRequest(UserData value0)
+		protected void raise_OnContactRequest(UserData fromUser)
 		{
 			OnContactDelegate handler = m_OnContactRequest;
 			if (handler != null) {
-				handler(value0);
+				handler(fromUser);
 			}
 		}
 
@@ -1371,11 +1371,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnContactAdded(UserData value0)
+		protected void raise_OnContactAdded(UserData user)
 		{
 			OnContactDelegate handler = m_OnContactAdded;
 			if (handler != null) {
-				handler(value0);
+				handler(user);
 			}
 		}
 
@@ -1397,11 +1397,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnContactSubscribed(UserData value0)
+		protected void raise_OnContactSubscribed(UserData user)
 		{
 			OnContactDelegate handler = m_OnContactSubscribed;
 			if (handler != null) {
-				handler(value0);
+				handler(user);
 			}
 		}
 
@@ -1423,11 +1423,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnContactRemoved(UserData value0)
+		protected void raise_OnContactRemoved(UserData user)
 		{
 			OnContactDelegate handler = m_OnContactRemoved;
 			if (handler != null) {
-				handler(value0);
+				handler(user);
 			}
 		}
 
@@ -1449,11 +1449,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnContactPresence(UserData value0, [MarshalAs(UnmanagedType.U1)] System.Boolean value1)
+		protected void raise_OnContactPresence(UserData user, [MarshalAs(UnmanagedType.U1)] System.Boolean online)
 		{
 			OnContactPresenceDelegate handler = m_OnContactPresence;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(user, online);
 			}
 		}
 
@@ -1478,11 +1478,11 @@ namespace Valroto.Core
 		/// Same snapshot rule. A null chain means the event is silently not delivered.
 		/// </summary>
 		[SpecialName]
-		protected void raise_OnContactList(System.Collections.Generic.List<XmppContact> value0)
+		protected void raise_OnContactList(System.Collections.Generic.List<XmppContact> list)
 		{
 			OnContactListDelegate handler = m_OnContactList;
 			if (handler != null) {
-				handler(value0);
+				handler(list);
 			}
 		}
 
@@ -1504,11 +1504,11 @@ namespace Valroto.Core
 		}
 
 		[SpecialName]
-		protected void raise_OnContactLastSeen(UserData value0, int value1)
+		protected void raise_OnContactLastSeen(UserData user, int secs)
 		{
 			OnContactLastSeenDelegate handler = m_OnContactLastSeen;
 			if (handler != null) {
-				handler(value0, value1);
+				handler(user, secs);
 			}
 		}
 
