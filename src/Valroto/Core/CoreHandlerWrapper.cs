@@ -2042,9 +2042,9 @@ namespace Valroto.Core
 		/// reached from Dispose or with false.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] System.Boolean disposing)
 		{
-			if (A_0) {
+			if (disposing) {
 				ReleaseResources();
 			} else {
 				ReleaseResources();
