@@ -84,12 +84,7 @@ namespace ModuleLoadErrors
 			// the format.
 			string inner = this.InnerException != null ? this.InnerException.ToString() : string.Empty;
 			string nested = this.NestedException != null ? this.NestedException.ToString() : string.Empty;
-			object[] args = new object[4];
-			args[0] = this.GetType();
-			args[1] = this.Message ?? string.Empty;
-			args[2] = inner ?? string.Empty;
-			args[3] = nested ?? string.Empty;
-			string result = string.Format(formatString, args);
+			string result = string.Format(formatString, this.GetType(), this.Message ?? string.Empty, inner, nested);
 			GC.KeepAlive(this);
 			return result;
 		}
