@@ -638,9 +638,8 @@ namespace Valroto.Core
 					KeyManagementService* coreObj = Module1.GetKeyManagementService(this.coreMediator);
 					if (coreObj != null)
 					{
-						KmsWrapper result = new KmsWrapper(coreObj);
-						this.kms = result;
-						this.BSS.ApplyKMSSettings(result, this.installationID);
+						this.kms = new KmsWrapper(coreObj);
+						this.BSS.ApplyKMSSettings(this.kms, this.installationID);
 					}
 				}
 				GC.KeepAlive(this);
